@@ -68,11 +68,15 @@ public class iLog
     {
         if (openPrintLog)
         {
-            // Stamps DateTime.Now separately from the print below, so the queued and printed times
-            // can differ slightly.
-            threadMsgs.Enqueue(string.Format("ThdLog:{0}->Time:{1}", msg, DateTime.Now));
+            // One line, one time stamp, for both the queue and the print; a caller draining the
+            // queue from another thread locks on threadMsgs too.
+            string line = string.Format("ThdLog:{0}->Time:{1}", msg, DateTime.Now);
+            lock (threadMsgs)
+            {
+                threadMsgs.Enqueue(line);
+            }
             // Prints as well as queues, so each message appears twice once the queue is shown.
-            MonoBehaviour.print(string.Format("ThdLog:{0}->Time:{1}", msg, DateTime.Now));
+            MonoBehaviour.print(line);
         }
     }
     /// <summary>

@@ -86,4 +86,12 @@ public class iLogTests : IDisposable
 		Assert.Matches("^ThdLog:job->Time:.+$", (string)queued);
 		Assert.Equal("Log: " + queued, output.ToString().Trim());
 	}
+
+	[Fact]
+	public void ThreadLog_KeepsEveryMessageFromSeveralThreads()
+	{
+		iLog.openPrintLog = true;
+		Parallel.For(0, 100000, i => DebugI.ThreadLog(i));
+		Assert.Equal(100000, iLog.threadMsgs.Count);
+	}
 }

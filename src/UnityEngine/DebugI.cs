@@ -18,8 +18,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Goes through iLog's shared queue, which is unsynchronized, when called from several
-		/// threads.
+		/// Goes through iLog's shared queue, which iLog locks, so several threads may call it.
 		/// </summary>
 		public static void ThreadLog (object msg)
 		{
