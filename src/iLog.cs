@@ -27,7 +27,7 @@ public class iLog
     public static bool openPrintException;
 
     /// <summary>
-    /// Never set by the shown code; stays false unless a caller sets it, so the InEditor methods
+    /// Never set here; stays false unless a caller sets it, so the InEditor methods
     /// print nothing by default.
     /// </summary>
     public static bool isEditor;
